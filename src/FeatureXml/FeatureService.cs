@@ -1,0 +1,27 @@
+namespace rexsvcadmin.FeatureXml
+{
+  using System;
+  using System.Xml.Serialization;
+
+  [System.Serializable]
+  [System.Diagnostics.DebuggerStepThrough]
+  [System.ComponentModel.DesignerCategory("code")]
+  [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.3038")]
+  [XmlRoot("configuration", Namespace="", IsNullable=false)]
+  public class FeatureService{
+    private FeatureServiceConfiguration featureserviceField;
+
+    [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public FeatureServiceConfiguration featureservice
+    {
+      get
+      {
+        return this.featureserviceField;
+      }
+      set
+      {
+        this.featureserviceField = value;
+      }
+    }
+  }
+}
