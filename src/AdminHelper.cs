@@ -9,6 +9,8 @@ using System.Text.RegularExpressions;
 using System.Resources;
 using System.Diagnostics;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
 
 namespace rexsvcadmin
 {
@@ -187,6 +189,74 @@ namespace rexsvcadmin
             // missing, nothing happens and the user is not told.
             Process.Start(manualPath);
          }
+      }
+
+      /// <summary>
+      /// Reads a configuration object from its XML file. DTDs are prohibited and no resolver is
+      /// set, so the file cannot pull in external entities.
+      /// </summary>
+      public static T readXmlFile<T>(string filepath)
+      {
+         XmlSerializer serializer = new XmlSerializer(typeof(T));
+         using (XmlReader reader = new XmlTextReader(filepath) { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null })
+         {
+            return (T)serializer.Deserialize(reader);
+         }
+      }
+
+      /// <summary>
+      /// Writes a configuration object to its XML file. The configuration files that the main
+      /// window keeps locked are unlocked for the write and relocked afterwards, even when the
+      /// write fails; failures are shown, not thrown.
+      /// </summary>
+      public static void writeXmlFile<T>(RexSvcAdmin rexSvcAdmin, string filepath, T configuration)
+      {
+         try
+         {
+            rexSvcAdmin.unlockAllConfigurationFile();
+            try
+            {
+               using (XmlWriter writer = XmlWriter.Create(filepath, new XmlWriterSettings { Indent = true }))
+               {
+                  new XmlSerializer(typeof(T)).Serialize(writer, configuration);
+               }
+            }
+            catch (Exception e)
+            {
+               MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            rexSvcAdmin.lockAllConfigurationFiles();
+         }
+         catch
+         {
+            ResourceManager rm = new ResourceManager("rexsvcadmin.Properties.Resources", typeof(Program).Assembly);
+            MessageBox.Show(rm.GetString("CouldNotSaveToXmlFile"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+         }
+      }
+
+      /// <summary>
+      /// Tells the user that a configuration file is missing, with its name and path.
+      /// </summary>
+      public static void showConfigurationFileCannotBeFound(string filepath)
+      {
+         ResourceManager rm = new ResourceManager("rexsvcadmin.Properties.Resources", typeof(Program).Assembly);
+         string message = string.Format(rm.GetString("ConfigurationFileCannotBeFound"), Path.GetFileName(filepath), filepath);
+         MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      }
+
+      /// <summary>
+      /// Adds the problem to the message where the text box is empty, and moves the focus there.
+      /// Returns false for an empty box.
+      /// </summary>
+      public static bool checkNotEmpty(TextBox textBox, string problem, ref string message)
+      {
+         if (textBox.Text.Equals(""))
+         {
+            message += "- " + problem + "\n";
+            textBox.Focus();
+            return false;
+         }
+         return true;
       }
 
       /// <summary>
@@ -416,12 +486,16 @@ namespace rexsvcadmin
          ManagementObjectCollection collection = searcher.Get();
 
          //for all properties take the information from the collection
+         // Each processor socket is one row, and the machine's count is their sum, e.g. two
+         // 8-core CPUs give 16. If the query returns no rows, the caller's value stays as it was.
+         int coresSum = 0;
          foreach (ManagementObject propinfo in collection)
          {
-            // With several processor sockets, every row overwrites the previous one, so only the
-            // last processor's core count is kept, e.g. two 8-core CPUs give 8, not 16. If the
-            // query returns no rows, the caller's value stays as it was.
-            coresCount = int.Parse(propinfo["NumberOfCores"].ToString());
+            coresSum += int.Parse(propinfo["NumberOfCores"].ToString());
+         }
+         if (coresSum > 0)
+         {
+            coresCount = coresSum;
          }
    
          //take the information from the environment
