@@ -205,8 +205,8 @@ namespace rexsvcadmin
             }
 
             // Duplicate names are compared case-insensitively, matching how
-            // getUniqueDataGridColumnValue treats names. The inner break leaves only the inner
-            // loop, so one duplicate pair can add this message more than once.
+            // getUniqueDataGridColumnValue treats names. The first duplicate found ends both
+            // loops, so the message is added once.
             for (int i = 0; i < dataGridAdaptors.Rows.Count - 1; i++)
             {
                 for (int j = i + 1; j < dataGridAdaptors.Rows.Count - 1; j++)
@@ -217,6 +217,7 @@ namespace rexsvcadmin
                     {
                         message += "- " + _resourceManager.GetString("AdaptorNameDuplicate") + "\n";
                         valid = false;
+                        i = dataGridAdaptors.Rows.Count;
                         break;
                     }
                 }
@@ -268,6 +269,7 @@ namespace rexsvcadmin
                     {
                         message += "- " + _resourceManager.GetString("FeaturesNameDuplicate") + "\n";
                         valid = false;
+                        i = dataGridFeatures.Rows.Count;
                         break;
                     }
                 }
@@ -361,8 +363,8 @@ namespace rexsvcadmin
 
         /// <summary>
         /// Copies the form into the loaded tier object and serializes the whole object. Fields of
-        /// the object that the form does not show are written back unchanged. applicationserver and
-        /// dataserver must be non-null, which loading guarantees; smtp is not checked here.
+        /// the object that the form does not show are written back unchanged. applicationserver,
+        /// dataserver and smtp must be non-null, which loading guarantees.
         /// </summary>
         private void saveFeatureTierXmlFile()
         {
@@ -547,6 +549,12 @@ namespace rexsvcadmin
                             featureTierConfiguration.dataserver = new DataServerAddress();
                         }
 
+                        if (featureTierConfiguration.smtp == null)
+                        {
+                            changed = true;
+                            featureTierConfiguration.smtp = new SmtpConfiguration();
+                        }
+
                         txtDatasetFileName.Text = featureTierConfiguration.datasetfile;
                         txtBaseDataStorageUrl.Text = featureTierConfiguration.basedatastorageurl;
                         txtBaseDataStoragePath.Text = featureTierConfiguration.basedatastoragepath;
@@ -557,8 +565,6 @@ namespace rexsvcadmin
                         txtDataServerPort.Text = featureTierConfiguration.dataserver.port;
                         chkDataServerPortSecure.Checked = !featureTierConfiguration.dataserver.secure.Equals(0);
 
-                        // smtp is not null-checked as the servers are. A file without it throws
-                        // here, and the rest of the load is skipped.
                         txtSmtpServer.Text = featureTierConfiguration.smtp.address;
                         chbSmtpAuthentication.Checked = !featureTierConfiguration.smtp.authenticate.Equals(0);
                         txtSmtpUser.Text = featureTierConfiguration.smtp.user;
@@ -924,7 +930,7 @@ namespace rexsvcadmin
                         saveFeatureServiceXmlFile();
                         _rexSvcAdmin.lblFeatureServicePort.Text = txtPort.Text;
                         _rexSvcAdmin.Refresh();
-                        _rexSvcAdmin.btnApplicationServiceRestart_Click(sender, e);
+                        _rexSvcAdmin.btnFeatureServiceRestart_Click(sender, e);
                         btnCancel.Enabled = true;
                     }
                 }
