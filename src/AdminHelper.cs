@@ -187,7 +187,24 @@ namespace rexsvcadmin
          {
             // Opens the PDF with whatever program the shell associates with it. When the file is
             // missing, nothing happens and the user is not told.
-            Process.Start(manualPath);
+            openInShell(manualPath);
+         }
+      }
+
+      /// <summary>
+      /// Opens a file or an address with the program the desktop associates with it. Mono on
+      /// Linux does not hand a shell start on to xdg-open, so xdg-open is called directly there,
+      /// with the backslashes of a Windows path turned into separators.
+      /// </summary>
+      public static void openInShell(string target)
+      {
+         if (Environment.OSVersion.Platform == PlatformID.Unix)
+         {
+            Process.Start(new ProcessStartInfo("xdg-open", "\"" + target.Replace('\\', '/') + "\"") { UseShellExecute = false });
+         }
+         else
+         {
+            Process.Start(target);
          }
       }
 

@@ -114,11 +114,11 @@ namespace rexsvcadmin
                     // Example: a HelpURI ending in "/" followed by a segment "X" gives
                     // "<HelpURI>X/Rexconsole/".
                     string htmlmanual = helpuri + split[1] + "/Rexconsole/";
-                    System.Diagnostics.Process.Start(htmlmanual);
+                    AdminHelper.openInShell(htmlmanual);
                 }
                 else if (File.Exists(AdminHelper.getManualFilePath()))
                 {
-                    System.Diagnostics.Process.Start(AdminHelper.getManualFilePath());
+                    AdminHelper.openInShell(AdminHelper.getManualFilePath());
                 }
                 e.Handled = true;
             }
@@ -702,13 +702,14 @@ namespace rexsvcadmin
 
         /// <summary>
         /// Notepad is started only when the log exists; the timer keeps the View Log buttons
-        /// enabled only while their files exist.
+        /// enabled only while their files exist. The path is quoted, so that a shell that parses
+        /// the command line keeps its spaces and backslashes.
         /// </summary>
         private void btnApplicationServiceViewLog_Click(object sender, EventArgs e)
         {
             if (File.Exists(AdminHelper.getApplicationServiceLogFilename()))
             {
-                System.Diagnostics.Process.Start("notepad.exe", AdminHelper.getApplicationServiceLogFilename());
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + AdminHelper.getApplicationServiceLogFilename() + "\"");
             }
         }
 
@@ -716,7 +717,7 @@ namespace rexsvcadmin
         {
             if (File.Exists(AdminHelper.getDataServiceLogFilename()))
             {
-                System.Diagnostics.Process.Start("notepad.exe", AdminHelper.getDataServiceLogFilename());
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + AdminHelper.getDataServiceLogFilename() + "\"");
             }
         }
 
@@ -724,7 +725,7 @@ namespace rexsvcadmin
         {
             if (File.Exists(AdminHelper.getFeatureServiceLogFilename()))
             {
-                System.Diagnostics.Process.Start("notepad.exe", AdminHelper.getFeatureServiceLogFilename());
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + AdminHelper.getFeatureServiceLogFilename() + "\"");
             }
         }
 
@@ -746,12 +747,12 @@ namespace rexsvcadmin
             if (helpuri != null)
             {
                 string htmlmanual = helpuri + split[1] + "/Rexconsole/";
-                System.Diagnostics.Process.Start(htmlmanual);
+                AdminHelper.openInShell(htmlmanual);
             }
             else
                 if (File.Exists(AdminHelper.getManualFilePath()))
                 {
-                    System.Diagnostics.Process.Start(AdminHelper.getManualFilePath());
+                    AdminHelper.openInShell(AdminHelper.getManualFilePath());
                 }
         }
 
