@@ -168,7 +168,7 @@ namespace rexsvcadmin.Tests
         public static T OpenForm<T>() where T : Form
         {
             Pump(200);
-            return Application.OpenForms.OfType<T>().Single();
+            return Application.OpenForms.OfType<T>().Single(form => !form.IsDisposed);
         }
     }
 

@@ -81,6 +81,28 @@ namespace rexsvcadmin.Tests
         }
 
         [Fact]
+        public void ASetupDialogWhoseFileIsMissingSaysSoAndCloses()
+        {
+            Harness.Run(dialogs =>
+            {
+                RexSvcAdmin main = Harness.OpenMain();
+                File.Delete(Harness.ConfigFile("applicationtier.xml"));
+                Harness.Get<Button>(main, "btnApplicationServiceSetup").PerformClick();
+                Harness.Pump(200);
+
+                Assert.Equal("Error: Configuration file cannot be found!\napplicationtier.xml\n" + AdminHelper.getApplicationTierFilename(), Assert.Single(dialogs.Seen));
+                Assert.All(Application.OpenForms.OfType<ApplicationServiceSetupForm>(), form => Assert.True(form.IsDisposed));
+
+                // Once the file is back, the next Setup opens a new dialog.
+                main.unlockAllConfigurationFile();
+                AdminHelper.checkConfigurationFiles();
+                main.lockAllConfigurationFiles();
+                Harness.Get<Button>(main, "btnApplicationServiceSetup").PerformClick();
+                Assert.True(Harness.OpenForm<ApplicationServiceSetupForm>().Visible);
+            });
+        }
+
+        [Fact]
         public void DataSetupShowsTheFilesAndOkWritesTheChanges()
         {
             Harness.Run(dialogs =>
