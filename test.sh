@@ -16,6 +16,7 @@ fi
 MONO_IOMAP=all timeout 1200 mono "$runner" "$here/tests/bin/Debug/net48/Tests.dll" -noshadow | tee /tmp/rexsvcadmin-tests.log
 status=${PIPESTATUS[0]}
 [ -n "${xvfb:-}" ] && kill "$xvfb"
+rm -rf "${TMPDIR:-/tmp}"/rexsvc-tests-* "${TMPDIR:-/tmp}"/rexsvc-nonroot-*
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/rexsvcadmin-tests.log | tail -n 1)
 if [ -n "$summary" ]; then
   read -r total errors failed skipped <<<"$(echo "$summary" | tr -dc '0-9 ,' | tr ',' ' ')"
