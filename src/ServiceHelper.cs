@@ -16,7 +16,6 @@ namespace rexsvcadmin
         public static void ChangeStartMode(ServiceController serviceController, ServiceStartMode mode)
         {
             ManagementObject managementObject = new ManagementObject(string.Format("Win32_Service.Name='{0}'", serviceController.ServiceName));
-            managementObject.Get();
             uint returnValue = Convert.ToUInt32(managementObject.InvokeMethod("ChangeStartMode", new object[] { mode.ToString() }));
             if (returnValue != 0)
             {
