@@ -385,15 +385,14 @@ namespace rexsvcadmin
             featureTierConfiguration.smtp.fromemailaddress = txtSmtpFromAddress.Text;
             featureTierConfiguration.smtp.tls = chbSmtpTls.Checked ? 1 : 0;
 
-            // Every committed SMS row must have both cells filled, since a null Value throws on
-            // ToString.
+            // An empty cell of a committed SMS row is saved as empty text.
             var smsServices = new List<SmsService>();
             for (int i = 0; i < dataGridSmsServices.Rows.Count - 1; i++)
             {
                 smsServices.Add(new SmsService
                                     {
-                                        name = dataGridSmsServices.Rows[i].Cells[smsProfilesName.Index].Value.ToString(),
-                                        format = dataGridSmsServices.Rows[i].Cells[smsProfilesFormat.Index].Value.ToString()
+                                        name = AdminHelper.toString(dataGridSmsServices.Rows[i].Cells[smsProfilesName.Index].Value),
+                                        format = AdminHelper.toString(dataGridSmsServices.Rows[i].Cells[smsProfilesFormat.Index].Value)
                                     });
             }
             featureTierConfiguration.textmessageservices = smsServices.ToArray();

@@ -159,6 +159,14 @@ namespace rexsvcadmin.Tests
                 Assert.Equal("MZ", Harness.Get<DataGridView>(form, "dataGridFeatures").Rows[0].Cells[0].Value);
                 Assert.Equal("smtp://host.domain:25", Harness.Get<TextBox>(form, "txtSmtpServer").Text);
 
+                // An SMS row with an empty format is saved with empty text, and the dialog stays.
+                Harness.Get<DataGridView>(form, "dataGridSmsServices").Rows.Add("sms2");
+                Harness.Get<DataGridView>(form, "dataGridSmsServices").Rows.Add("sms3", "http://sms.example/send");
+                Harness.Get<Button>(form, "btnApply").PerformClick();
+                Assert.False(form.IsDisposed);
+                Assert.Equal(new[] {"empty|http://service.domain/app", "sms2|", "sms3|http://sms.example/send"},
+                             AdminHelper.readXmlFile<FeatureTier>(Harness.ConfigFile("featuretier.xml")).featuretier.textmessageservices.Select(s => s.name + "|" + s.format));
+
                 Harness.Get<TextBox>(form, "txtPort").Text = "6005";
                 Harness.Get<TextBox>(form, "txtDataServerPort").Text = "6009";
                 Harness.Get<Button>(form, "btnOk").PerformClick();
