@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts rexsvcadmin under Mono: builds it where the build is missing or older than the sources,
-# installs the three stand-in services (Manual, Stopped) where they are missing, and runs it on
-# this display, or on a virtual one (Xvfb) where there is none. The administrator check needs root.
+# installs the three stand-in services (Manual, Stopped) when it creates their folder, and runs it
+# on this display, or on a virtual one (Xvfb) where there is none. The administrator check needs root.
 set -u
 here=$(cd "$(dirname "$0")" && pwd)
 exe="$here/src/bin/Release/net48/rexsvcadmin.exe"
@@ -15,9 +15,9 @@ export REXSVC_SERVICES_DIR="${REXSVC_SERVICES_DIR:-/var/lib/rexsvcadmin/services
 export REXSVC_ROOT_KEY="${REXSVC_ROOT_KEY:-Vendor\\2017}"
 export REXSVC_INSTALL_ROOT="${REXSVC_INSTALL_ROOT:-/opt/rexsvcadmin}"
 
-if mkdir -p "$REXSVC_SERVICES_DIR" 2>/dev/null; then
+if [ ! -d "$REXSVC_SERVICES_DIR" ] && mkdir -p "$REXSVC_SERVICES_DIR" 2>/dev/null; then
   for service in dhiappsvc dhidatasvc dhifeaturesvc; do
-    [ -e "$REXSVC_SERVICES_DIR/$service" ] || printf 'StartMode=Manual\nState=Stopped\n' > "$REXSVC_SERVICES_DIR/$service"
+    printf 'StartMode=Manual\nState=Stopped\n' > "$REXSVC_SERVICES_DIR/$service"
   done
 fi
 
