@@ -34,8 +34,7 @@ namespace rexsvcadmin
                 _resourceManager = new ResourceManager("rexsvcadmin.Properties.Resources", typeof(RexSvcAdmin).Assembly);
             }
 
-            // File.Open with FileMode.Open throws if any configuration file is missing, which
-            // makes construction fail before the load handler can report the missing files.
+            // A missing configuration file is not locked, so the load handler can report it.
             lockAllConfigurationFiles();
         }
 
@@ -800,12 +799,12 @@ namespace rexsvcadmin
         /// </summary>
         public void unlockAllConfigurationFile()
         {
-            _applicationServiceFileStream.Close();
-            _applicationTierFileStream.Close();
-            _featureServiceFileStream.Close();
-            _featureTierFileStream.Close();
-            _dataServiceFileStream.Close();
-            _dataTierFileStream.Close();
+            _applicationServiceFileStream?.Close();
+            _applicationTierFileStream?.Close();
+            _featureServiceFileStream?.Close();
+            _featureTierFileStream?.Close();
+            _dataServiceFileStream?.Close();
+            _dataTierFileStream?.Close();
         }
 
         #endregion
@@ -909,9 +908,12 @@ namespace rexsvcadmin
 
         #region File Handler
 
+        /// <summary>
+        /// Returns null for a missing file.
+        /// </summary>
         private FileStream lockConfigurationFile(string serviceFilename)
         {
-            return File.Open(serviceFilename, FileMode.Open, FileAccess.Read, FileShare.Read);
+            return File.Exists(serviceFilename) ? File.Open(serviceFilename, FileMode.Open, FileAccess.Read, FileShare.Read) : null;
         }
 
         #endregion

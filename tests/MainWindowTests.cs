@@ -38,6 +38,15 @@ namespace rexsvcadmin.Tests
                 Assert.Equal(new[] {"5007", "5009", "5005"}, new[] {main.lblApplicationServicePort.Text, main.lblDataServicePort.Text, main.lblFeatureServicePort.Text});
                 Assert.True(enabled(main, "btnApplicationServiceViewLog"));
                 Assert.False(enabled(main, "btnDataServiceViewLog") || enabled(main, "btnFeatureServiceViewLog"));
+
+                // A configuration file that could not be written before the start is named once
+                // the window is up.
+                main.Close();
+                main.unlockAllConfigurationFile();
+                File.Delete(Harness.ConfigFile("datatier.xml"));
+                main = Harness.OpenMain();
+                Assert.True(main.Visible);
+                Assert.Equal("Error: - Data tier configuration file does not exist!\n", Assert.Single(dialogs.Seen));
             });
         }
 
