@@ -524,8 +524,8 @@ namespace rexsvcadmin
                 {
                     ServiceController serviceController = new ServiceController("dhiappsvc");
                     // A running service is stopped first, with up to 5 seconds to wait. The start
-                    // mode is set to Disabled afterwards whether or not the stop succeeded, and
-                    // that call is not inside the try, so a failure there propagates.
+                    // mode is set to Disabled afterwards whether or not the stop succeeded; where
+                    // that fails, the state check shows the service as it is.
                     if (serviceController.Status.Equals(ServiceControllerStatus.Running))
                     {
                         try
@@ -543,9 +543,16 @@ namespace rexsvcadmin
                         }
                     }
 
-                    ServiceHelper.ChangeStartMode(serviceController, ServiceStartMode.Disabled);
-                    ApplicationServiceDisabled();
-                    chkApplicationService.Checked = false;
+                    try
+                    {
+                        ServiceHelper.ChangeStartMode(serviceController, ServiceStartMode.Disabled);
+                        ApplicationServiceDisabled();
+                        chkApplicationService.Checked = false;
+                    }
+                    catch
+                    {
+                        ApplicationServiceCheckState();
+                    }
                 }
                 else
                 {
@@ -613,9 +620,16 @@ namespace rexsvcadmin
                         }
                     }
 
-                    ServiceHelper.ChangeStartMode(sc, ServiceStartMode.Disabled);
-                    DataServiceDisabled();
-                    chkDataService.Checked = false;
+                    try
+                    {
+                        ServiceHelper.ChangeStartMode(sc, ServiceStartMode.Disabled);
+                        DataServiceDisabled();
+                        chkDataService.Checked = false;
+                    }
+                    catch
+                    {
+                        DataServiceCheckState();
+                    }
                 }
                 else
                 {
@@ -683,9 +697,16 @@ namespace rexsvcadmin
                         }
                     }
 
-                    ServiceHelper.ChangeStartMode(sc, ServiceStartMode.Disabled);
-                    FeatureServiceDisabled();
-                    chkFeatureService.Checked = false;
+                    try
+                    {
+                        ServiceHelper.ChangeStartMode(sc, ServiceStartMode.Disabled);
+                        FeatureServiceDisabled();
+                        chkFeatureService.Checked = false;
+                    }
+                    catch
+                    {
+                        FeatureServiceCheckState();
+                    }
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -143,6 +144,15 @@ namespace rexsvcadmin.Tests
                 Assert.Equal("Disabled", status(main, "Application"));
                 Assert.Equal(new[] {"enable data", "enable data", "disable application"},
                              dialogs.Seen.Select(text => text.Contains("enable data") ? "enable data" : text.Contains("disable application") ? "disable application" : text));
+
+                // Where the start mode cannot be changed, as with too few rights, the box and the
+                // panel show the service as it is. Writes to /proc/version fail even for root.
+                string entry = Path.Combine(Harness.ServicesFolder, "dhidatasvc");
+                File.Delete(entry);
+                Process.Start("ln", "-s /proc/version '" + entry + "'").WaitForExit();
+                Harness.Click(dataBox);
+                Assert.True(dataBox.Checked);
+                Assert.Equal("Stopped", status(main, "Data"));
             });
         }
 
