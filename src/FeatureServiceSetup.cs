@@ -1006,9 +1006,8 @@ namespace rexsvcadmin
                     }
                 }
             }
-            // Refreshes the combo list while the deleted row is still present. RowsRemoved then
-            // marks the form as changed.
-            updateAdaptorsList();
+            // RowsRemoved refreshes the combo list once the row is gone, and marks the form as
+            // changed.
         }
 
         /// <summary>
@@ -1077,6 +1076,7 @@ namespace rexsvcadmin
 
         private void dataGridAdaptors_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
+            updateAdaptorsList();
             fieldsChange();
         }
 
