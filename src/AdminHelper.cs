@@ -230,7 +230,7 @@ namespace rexsvcadmin
       {
          try
          {
-            rexSvcAdmin.unlockAllConfigurationFile();
+            rexSvcAdmin.unlockAllConfigurationFiles();
             try
             {
                using (XmlWriter writer = XmlWriter.Create(filepath, new XmlWriterSettings { Indent = true }))

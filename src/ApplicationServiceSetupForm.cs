@@ -222,7 +222,7 @@ namespace rexsvcadmin
             }
 
             // Unlocked for the read and relocked afterwards, whether parsing succeeds or fails.
-            _rexSvcAdmin.unlockAllConfigurationFile();
+            _rexSvcAdmin.unlockAllConfigurationFiles();
             try
             {
                 _tierConfiguration = AdminHelper.readXmlFile<ApplicationTier>(AdminHelper.getApplicationTierFilename());
@@ -280,7 +280,7 @@ namespace rexsvcadmin
                 return false;
             }
 
-            _rexSvcAdmin.unlockAllConfigurationFile();
+            _rexSvcAdmin.unlockAllConfigurationFiles();
             try
             {
                 _svcConfiguration = AdminHelper.readXmlFile<ApplicationService>(AdminHelper.getApplicationServiceFilename());

@@ -172,7 +172,7 @@ namespace rexsvcadmin
             }
 
             // Unlocked for the read and relocked afterwards, whether parsing succeeds or fails.
-            _rexSvcAdmin.unlockAllConfigurationFile();
+            _rexSvcAdmin.unlockAllConfigurationFiles();
             try
             {
                 _tierConfiguration = AdminHelper.readXmlFile<DataTier>(AdminHelper.getDataTierFilename());
@@ -216,7 +216,7 @@ namespace rexsvcadmin
                 return false;
             }
 
-            _rexSvcAdmin.unlockAllConfigurationFile();
+            _rexSvcAdmin.unlockAllConfigurationFiles();
             try
             {
                 _svcConfiguration = AdminHelper.readXmlFile<DataService>(AdminHelper.getDataServiceFilename());

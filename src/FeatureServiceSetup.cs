@@ -438,7 +438,7 @@ namespace rexsvcadmin
                         // The configuration files are unlocked only for the write and relocked
                         // afterwards. The inner catch keeps a serialization error from skipping
                         // the relock. The outer catch covers failures of unlocking or relocking.
-                        _rexSvcAdmin.unlockAllConfigurationFile();
+                        _rexSvcAdmin.unlockAllConfigurationFiles();
                         try
                         {
                             using (
@@ -482,7 +482,7 @@ namespace rexsvcadmin
 
             try
             {
-                _rexSvcAdmin.unlockAllConfigurationFile();
+                _rexSvcAdmin.unlockAllConfigurationFiles();
                 try
                 {
                     using (XmlWriter writer = XmlWriter.Create(AdminHelper.getFeatureServiceFilename(),
@@ -517,7 +517,7 @@ namespace rexsvcadmin
             {
                 // Unlocked for the read and relocked afterwards, whether parsing succeeds or
                 // fails.
-                _rexSvcAdmin.unlockAllConfigurationFile();
+                _rexSvcAdmin.unlockAllConfigurationFiles();
                 XmlSerializer serializer = new XmlSerializer(typeof (FeatureTier));
                 try
                 {
@@ -629,7 +629,7 @@ namespace rexsvcadmin
         {
             if (File.Exists(AdminHelper.getFeatureServiceFilename()))
             {
-                _rexSvcAdmin.unlockAllConfigurationFile();
+                _rexSvcAdmin.unlockAllConfigurationFiles();
                 XmlSerializer serializer = new XmlSerializer(typeof (FeatureService));
                 try
                 {

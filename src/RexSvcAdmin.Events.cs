@@ -818,7 +818,7 @@ namespace rexsvcadmin
         /// Closes the streams opened by lockAllConfigurationFiles so the files can be written
         /// again. Calling it twice is allowed, since Close on a closed FileStream does nothing.
         /// </summary>
-        public void unlockAllConfigurationFile()
+        public void unlockAllConfigurationFiles()
         {
             _applicationServiceFileStream?.Close();
             _applicationTierFileStream?.Close();

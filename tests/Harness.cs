@@ -110,7 +110,7 @@ namespace rexsvcadmin.Tests
                             RexSvcAdmin main = form as RexSvcAdmin;
                             if (main != null)
                             {
-                                main.unlockAllConfigurationFile();
+                                main.unlockAllConfigurationFiles();
                             }
                         }
                     }

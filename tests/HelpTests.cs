@@ -121,7 +121,7 @@ namespace rexsvcadmin.Tests
                 exit.Start();
                 Application.Run(main);
                 Assert.True(main.IsDisposed);
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
             });
         }
     }

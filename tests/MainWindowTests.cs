@@ -43,7 +43,7 @@ namespace rexsvcadmin.Tests
                 // A configuration file that could not be written before the start is named once
                 // the window is up.
                 main.Close();
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
                 File.Delete(Harness.ConfigFile("datatier.xml"));
                 main = Harness.OpenMain();
                 Assert.True(main.Visible);
@@ -61,7 +61,7 @@ namespace rexsvcadmin.Tests
                 Assert.Equal("Error: Service could not be found!\n\nData service could not be found!", Assert.Single(dialogs.Seen));
                 Assert.False(enabled(main, "chkDataService") || enabled(main, "btnDataServiceStart") || enabled(main, "btnDataServiceSetup"));
                 main.Close();
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
 
                 dialogs.Seen.Clear();
                 File.Delete(Path.Combine(Harness.ServicesFolder, "dhifeaturesvc"));
@@ -83,7 +83,7 @@ namespace rexsvcadmin.Tests
                 Assert.True(enabled(main, "btnDataServiceViewLog"));
 
                 // F5 reads the ports again, and names the missing files in one error.
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
                 string file = Harness.ConfigFile("dhifeaturesvc.xml");
                 File.WriteAllText(file, File.ReadAllText(file).Replace("<port>5005</port>", "<port>6005</port>"));
                 main.lockAllConfigurationFiles();
@@ -181,7 +181,7 @@ namespace rexsvcadmin.Tests
                 Assert.Equal("disabled", main.getServiceState("dhiappsvc"));
                 Assert.Equal("notfound", main.getServiceState("dhidatasvc"));
                 Assert.Equal("starting", main.getServiceState("dhifeaturesvc"));
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
             });
         }
     }

@@ -94,7 +94,7 @@ namespace rexsvcadmin.Tests
                 Assert.All(Application.OpenForms.OfType<ApplicationServiceSetupForm>(), form => Assert.True(form.IsDisposed));
 
                 // Once the file is back, the next Setup opens a new dialog.
-                main.unlockAllConfigurationFile();
+                main.unlockAllConfigurationFiles();
                 AdminHelper.checkConfigurationFiles();
                 main.lockAllConfigurationFiles();
                 Harness.Get<Button>(main, "btnApplicationServiceSetup").PerformClick();
