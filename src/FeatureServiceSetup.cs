@@ -748,7 +748,7 @@ namespace rexsvcadmin
             fieldsChange();
         }
 
-        private void txtThreadedIdleTimeout_TextChanged(object sender, EventArgs e)
+        private void txtThreadIdleTimeout_TextChanged(object sender, EventArgs e)
         {
             fieldsChange();
         }
@@ -1434,7 +1434,7 @@ namespace rexsvcadmin
             this.txtThreadIdleTimeout.Size = new System.Drawing.Size(115, 20);
             this.txtThreadIdleTimeout.TabIndex = 100;
             this.txtThreadIdleTimeout.Visible = false;
-            this.txtThreadIdleTimeout.TextChanged += new System.EventHandler(this.txtThreadedIdleTimeout_TextChanged);
+            this.txtThreadIdleTimeout.TextChanged += new System.EventHandler(this.txtThreadIdleTimeout_TextChanged);
             this.txtThreadIdleTimeout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtThreadIdleTimeout_KeyPress);
             // 
             // txtThreadName
