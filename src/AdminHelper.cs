@@ -169,10 +169,8 @@ namespace rexsvcadmin
       /// </summary>
       public static string getManualFilePath()
       {
-         string manualPath = "";
          // The manual path is relative to the installation root, not to the configuration folder.
-         manualPath = Path.Combine(DHIConfigFiles.GetInstallationRoot(), MANUALFILENAME);
-         return manualPath;
+         return Path.Combine(DHIConfigFiles.GetInstallationRoot(), MANUALFILENAME);
       }
 
       /// <summary>
@@ -335,7 +333,7 @@ namespace rexsvcadmin
 
          // The launcher is expected under an architecture subfolder, e.g. I_MPI_ROOT=C:\mpi on a
          // 64-bit OS gives C:\mpi\em64t\bin\mpiexec.exe. Whether that file exists is not checked.
-         return Path.Combine(intelmpiroot, Environment.Is64BitOperatingSystem ? "em64t" : "ia32", @"bin\mpiexec.exe");;
+         return Path.Combine(intelmpiroot, Environment.Is64BitOperatingSystem ? "em64t" : "ia32", @"bin\mpiexec.exe");
       }
 
       public static void checkConfigurationFiles()

@@ -1121,8 +1121,7 @@ namespace rexsvcadmin
             string name = o == null ? string.Empty : o.ToString();
             bool isDefault = false;
 
-            System.Collections.Generic.HashSet<string> names
-                = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             // RowCount - 1 skips the grid's trailing new-row placeholder. The row being edited is
             // also left out, so it never clashes with itself.
             for (int i = 0; i < dataGrid.RowCount - 1; i++)

@@ -779,20 +779,13 @@ namespace rexsvcadmin
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Invoke the about dialog.
-            try
-            {
-                string rootkey = DHIRegistry.GetRootKey();
-                string[] split = rootkey.Split(new char[] { '\\' });
+            string rootkey = DHIRegistry.GetRootKey();
+            string[] split = rootkey.Split(new char[] { '\\' });
 
-                DHI.Generic.MikeZero.MzAboutCOMClass mzAboutCOMClass = new DHI.Generic.MikeZero.MzAboutCOMClass();
-                // The last segment of the root key is passed as the second argument of the about
-                // dialog.
-                mzAboutCOMClass.ShowDialog(_resourceManager.GetString("ProgramName"), split[split.Length - 1]);
-            }
-            catch(Exception)
-            {
-                throw;
-            }
+            DHI.Generic.MikeZero.MzAboutCOMClass mzAboutCOMClass = new DHI.Generic.MikeZero.MzAboutCOMClass();
+            // The last segment of the root key is passed as the second argument of the about
+            // dialog.
+            mzAboutCOMClass.ShowDialog(_resourceManager.GetString("ProgramName"), split[split.Length - 1]);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

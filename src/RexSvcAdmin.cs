@@ -430,7 +430,7 @@ namespace rexsvcadmin
                 {
                     // A matching element without a port child makes Element return null and throws
                     // here.
-                    lblApplicationServicePort.Text = node.Element("port").Value.ToString();
+                    lblApplicationServicePort.Text = node.Element("port").Value;
                 }
             }
 
@@ -468,7 +468,7 @@ namespace rexsvcadmin
 
                 foreach (XElement node in nodes)
                 {
-                    lblDataServicePort.Text = node.Element("port").Value.ToString();
+                    lblDataServicePort.Text = node.Element("port").Value;
                 }
             }
 
@@ -504,7 +504,7 @@ namespace rexsvcadmin
 
                 foreach (XElement node in nodes)
                 {
-                    lblFeatureServicePort.Text = node.Element("port").Value.ToString();
+                    lblFeatureServicePort.Text = node.Element("port").Value;
                 }
             }
 
